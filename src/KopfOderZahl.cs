@@ -17,8 +17,8 @@ namespace KopfOderZahl {
 
     class LoadProfile
     {
-        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\MünzWurf\logon.xml";
-        string dirpath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\MünzWurf\";
+        string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MünzWurf", "logon.xml");
+        string dirpath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MünzWurf");
 
         public LoadProfile(string name, string passwort)
         {
@@ -59,8 +59,8 @@ namespace KopfOderZahl {
 
     class createProfile
     {
-        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\MünzWurf\logon.xml";
-        string dirpath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\MünzWurf\";
+        string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MünzWurf", "logon.xml");
+        string dirpath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MünzWurf");
 
         public createProfile(string name, string passwort)
         {
@@ -132,8 +132,8 @@ namespace KopfOderZahl {
     }
     class saveProfile
     {
-        string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\MünzWurf\logon.xml";
-        string dirpath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\MünzWurf\";
+        string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MünzWurf", "logon.xml");
+        string dirpath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "MünzWurf");
 
         public saveProfile(int money)
         {
