@@ -43,7 +43,7 @@ namespace KopfOderZahl.Tests {
             return (T)form.Controls.Find(name, true).Single();
         }
 
-        // Klickt in der MessageBox, die während der Aktion erscheint, die Antwort; gibt "Titel|Text" zurück.
+        // Klickt in der MessageBox (unter Mono ein Formular), die während der Aktion erscheint, die Antwort; gibt "Titel|Text" zurück.
         static string MitMeldung(Action aktion, DialogResult antwort = DialogResult.OK) {
             string meldung = null;
             var timer = new System.Windows.Forms.Timer { Interval = 20 };
