@@ -244,7 +244,7 @@ namespace KopfOderZahl {
                     switch (bat.SelectedIndex)
                     {
                         case 0: MessageBox.Show("Sie haben " + set.Value + " verloren", "Verloren", MessageBoxButtons.OK, MessageBoxIcon.Information); Money.Value -= set.Value; break;
-                        case 1: MessageBox.Show("Sie haben " + set.Value * mult + " gewonnen", "Gewonnen", MessageBoxButtons.OK, MessageBoxIcon.Information); Money.Value += set.Value * mult; break;
+                        case 1: MessageBox.Show("Sie haben " + set.Value * mult + " gewonnen", "Gewonnen", MessageBoxButtons.OK, MessageBoxIcon.Information); Money.Value = Math.Min(Money.Value + set.Value * mult, Money.Maximum); break;
                         default: MessageBox.Show("Sie haben nichts gesetzt"); break;
                     }
                 }
@@ -253,7 +253,7 @@ namespace KopfOderZahl {
                     label1.Text = "Kopf";
                     switch (bat.SelectedIndex)
                     {
-                        case 0: MessageBox.Show("Sie haben " + set.Value * mult + " gewonnen", "Gewonnen", MessageBoxButtons.OK, MessageBoxIcon.Information); Money.Value += set.Value * mult; break;
+                        case 0: MessageBox.Show("Sie haben " + set.Value * mult + " gewonnen", "Gewonnen", MessageBoxButtons.OK, MessageBoxIcon.Information); Money.Value = Math.Min(Money.Value + set.Value * mult, Money.Maximum); break;
                         case 1: MessageBox.Show("Sie haben " + set.Value + " verloren", "Verloren", MessageBoxButtons.OK, MessageBoxIcon.Information); Money.Value -= set.Value; break;
                         default: MessageBox.Show("Sie haben nichts gesetzt"); break;
                     }

@@ -143,6 +143,15 @@ namespace KopfOderZahl.Tests {
                 gesehen[auswahl, gewonnen ? 1 : 0] = true;
             }
             Assert.DoesNotContain(false, gesehen.Cast<bool>());
+
+            NumericUpDown geld = Element<NumericUpDown>(fenster, "Money");
+            for (int i = 0; i < 100; i++) {
+                geld.Value = geld.Maximum;
+                if (Wette(0, 1).StartsWith("Gewonnen")) {
+                    break;
+                }
+            }
+            Assert.Equal(geld.Maximum, Guthaben);
         }
 
         [Fact]
