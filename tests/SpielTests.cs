@@ -68,8 +68,11 @@ namespace KopfOderZahl.Tests {
             Schliessen();
             Form1.enable = false;
             fenster = new Form1();
+            // Erst wenn der Dialog den Fokus hat, wird das Fenster nach dem Anmelden wieder aktiviert.
+            bool abgegeben = false;
+            fenster.Deactivate += delegate { abgegeben = true; };
             fenster.Show();
-            Warte(() => Application.OpenForms.OfType<NewProfil>().Any());
+            Warte(() => abgegeben);
             return Application.OpenForms.OfType<NewProfil>().Single();
         }
 
