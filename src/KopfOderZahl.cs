@@ -203,7 +203,7 @@ namespace KopfOderZahl {
 
         private void button1_Click(object sender, EventArgs e) //Button schließen
         {
-            saveProfile save = new saveProfile(Convert.ToInt32(Money.Value));
+            new saveProfile(Convert.ToInt32(Money.Value));
             Close();
         }
 

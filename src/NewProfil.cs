@@ -8,13 +8,13 @@ namespace KopfOderZahl {
         }
 
         private void createProfil_Click(object sender, EventArgs e) {
-            createProfile c = new createProfile(profileName.Text, profilePass.Text);
+            new createProfile(profileName.Text, profilePass.Text);
             Form1.enable = true;
             this.Hide();
         }
 
         private void loadProfil_Click(object sender, EventArgs e) {
-            LoadProfile l = new LoadProfile(profileName.Text, profilePass.Text);
+            new LoadProfile(profileName.Text, profilePass.Text);
             Form1.enable = true;
             this.Hide();
         }
