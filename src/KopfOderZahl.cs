@@ -91,7 +91,7 @@ namespace KopfOderZahl {
             XmlDocument doc = new XmlDocument();
             doc.Load(path);
 
-            bool weiterfahren = false;
+            bool vergeben = false;
 
             XmlNodeList l = doc.GetElementsByTagName("Name");
 
@@ -100,11 +100,11 @@ namespace KopfOderZahl {
                 if (l[i].InnerText == name)
                 {
                     MessageBox.Show("Kontoname bereits vergeben", "Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    weiterfahren = true;
+                    vergeben = true;
                 }
             }
 
-            if (!weiterfahren)
+            if (!vergeben)
             {
                 XmlNode root = doc.DocumentElement;
                 XmlElement konto = doc.CreateElement("Account");
