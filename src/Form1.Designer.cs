@@ -56,7 +56,7 @@ namespace KopfOderZahl {
             this.close.TabIndex = 3;
             this.close.Text = "Speichern und schließen";
             this.close.UseVisualStyleBackColor = true;
-            this.close.Click += new System.EventHandler(this.button1_Click);
+            this.close.Click += new System.EventHandler(this.close_Click);
             // 
             // getBet
             // 

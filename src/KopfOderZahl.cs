@@ -201,7 +201,7 @@ namespace KopfOderZahl {
             }
         }
 
-        private void button1_Click(object sender, EventArgs e) //Button schließen
+        private void close_Click(object sender, EventArgs e) //Button schließen
         {
             new saveProfile(Convert.ToInt32(Money.Value));
             Close();
